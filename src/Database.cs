@@ -33,7 +33,7 @@ namespace Alderix.Core
         /// <summary>
         /// Color array - all of the colors
         /// </summary>
-        public List<BTColor> Colors { get; set; }
+        public List<BTColor> Colors { get; set; } = new List<BTColor>();
         /// <summary>
         /// Gutter array - all of the Gutters
         /// </summary>

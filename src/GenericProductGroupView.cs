@@ -75,7 +75,7 @@ namespace Alderix.Core
                 {
                     Product = productList.SelectedItem as BTProduct,
                     Material = coatingList.SelectedItem as BTMaterial,
-                    Color = colorList.SelectedItems.Count > 0 ? colorList.SelectedItems[0].Tag as BTColor : null
+                    Color = ChosenSwatch(colorList)
                 };
             }
         }
@@ -160,17 +160,30 @@ namespace Alderix.Core
 
         private void ShowColors()
         {
-            colorList.Items.Clear();
+            List<int> ids = new List<int>();
             if (productList.SelectedItem is BTProduct product && coatingList.SelectedItem is BTMaterial material)
+                ids = product.Materials[material.MaterialID].Select(c => c.ColorID).ToList();
+            ShowSwatches(colorList, colors.Where(c => ids.Contains(c.ColorID)));
+        }
+
+        /// <summary>
+        /// Fills a swatch list, each item's ImageKey its colour's name in the ColorCache, and
+        /// chooses the first.
+        /// </summary>
+        internal static void ShowSwatches(ListView colorList, IEnumerable<BTColor> colors)
+        {
+            colorList.Items.Clear();
+            foreach (BTColor color in colors)
             {
-                List<int> ids = product.Materials[material.MaterialID].Select(c => c.ColorID).ToList();
-                foreach (BTColor color in colors.Where(c => ids.Contains(c.ColorID)))
-                {
-                    colorList.Items.Add(new ListViewItem(color.ColorName, color.ColorName) { Tag = color });
-                }
+                colorList.Items.Add(new ListViewItem(color.ColorName, color.ColorName) { Tag = color });
             }
             if (colorList.Items.Count > 0)
                 colorList.Items[0].Selected = true;
+        }
+
+        internal static BTColor ChosenSwatch(ListView colorList)
+        {
+            return colorList.SelectedItems.Count > 0 ? colorList.SelectedItems[0].Tag as BTColor : null;
         }
 
         private void InitializeComponent()

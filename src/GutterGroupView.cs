@@ -34,7 +34,7 @@ namespace Alderix.Core
 
         public BTColor SelectedColor
         {
-            get { return colorList.SelectedItems.Count > 0 ? colorList.SelectedItems[0].Tag as BTColor : null; }
+            get { return GenericProductGroupView.ChosenSwatch(colorList); }
         }
 
         public void LoadData(Database db)
@@ -50,16 +50,8 @@ namespace Alderix.Core
 
         private void ShowColors()
         {
-            colorList.Items.Clear();
-            if (SelectedItem?.GutterColors != null)
-            {
-                foreach (BTColor color in colors.Where(c => SelectedItem.GutterColors.Contains(c.ColorID)))
-                {
-                    colorList.Items.Add(new ListViewItem(color.ColorName, color.ColorName) { Tag = color });
-                }
-            }
-            if (colorList.Items.Count > 0)
-                colorList.Items[0].Selected = true;
+            List<int> ids = SelectedItem?.GutterColors ?? new List<int>();
+            GenericProductGroupView.ShowSwatches(colorList, colors.Where(c => ids.Contains(c.ColorID)));
         }
 
         private void InitializeComponent()

@@ -41,7 +41,7 @@ namespace Alderix.Core
             listView.Dock = DockStyle.Fill;
             listView.View = View.Details;
             listView.FullRowSelect = true;
-            listView.Columns.Add("Czas", 130);
+            listView.Columns.Add("Czas", 170);
             listView.Columns.Add("Typ", 70);
             listView.Columns.Add("Komunikat", 300);
             listView.Columns.Add("Wyjątek", 300);

@@ -91,23 +91,23 @@ namespace Alderix.Core
             cancelBtn = new Button();
             SuspendLayout();
 
-            pathTextBox.Location = new Point(120, 12);
+            pathTextBox.Location = new Point(150, 12);
             pathTextBox.Name = "pathTextBox";
             pathTextBox.Width = 260;
 
-            browseBtn.Location = new Point(386, 11);
+            browseBtn.Location = new Point(416, 11);
             browseBtn.Name = "browseBtn";
             browseBtn.Size = new Size(30, 23);
             browseBtn.Text = "...";
             browseBtn.Click += browseBtn_Click;
 
             formatComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            formatComboBox.Location = new Point(120, 45);
+            formatComboBox.Location = new Point(150, 45);
             formatComboBox.Name = "formatComboBox";
             formatComboBox.Width = 120;
 
             roofTypeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            roofTypeComboBox.Location = new Point(120, 78);
+            roofTypeComboBox.Location = new Point(150, 78);
             roofTypeComboBox.Name = "roofTypeComboBox";
             roofTypeComboBox.Width = 180;
 
@@ -116,19 +116,19 @@ namespace Alderix.Core
             messageLabel.Location = new Point(12, 116);
             messageLabel.Name = "messageLabel";
 
-            okBtn.Location = new Point(260, 140);
+            okBtn.Location = new Point(290, 140);
             okBtn.Name = "okBtn";
             okBtn.Text = "OK";
             okBtn.Click += okBtn_Click;
 
             cancelBtn.DialogResult = DialogResult.Cancel;
-            cancelBtn.Location = new Point(341, 140);
+            cancelBtn.Location = new Point(371, 140);
             cancelBtn.Name = "cancelBtn";
             cancelBtn.Text = "Anuluj";
 
             AcceptButton = okBtn;
             CancelButton = cancelBtn;
-            ClientSize = new Size(428, 175);
+            ClientSize = new Size(458, 175);
             Controls.AddRange(new Control[] { pathLabel, pathTextBox, browseBtn, formatLabel, formatComboBox, roofTypeLabel, roofTypeComboBox, messageLabel, okBtn, cancelBtn });
             Font = SystemFonts.MessageBoxFont;
             FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -28,14 +28,18 @@ namespace Alderix.Core.Tests
         public void F11AndErrorsShowTheLogAndCloseAppendsItToTheLogFile()
         {
             AlderixApp app = AlderixApp.Run();
-            Ui.Raise(app.ApplicationForm, "OnKeyDown", new KeyEventArgs(Keys.F11));
-            LogView log = Application.OpenForms.OfType<LogView>().Single();
-            Assert.True(log.Visible);
+            // Every AlderixApp made by the tests keeps a log view of its own.
+            void CloseLogs() => Application.OpenForms.OfType<LogView>().ToList().ForEach(v => v.Close());
+            bool LogShown() => Application.OpenForms.OfType<LogView>().Any(v => v.Visible);
 
-            log.Close();
-            Assert.False(log.Visible);
+            CloseLogs();
+            Ui.Raise(app.ApplicationForm, "OnKeyDown", new KeyEventArgs(Keys.F11));
+            Assert.True(LogShown());
+
+            CloseLogs();
+            Assert.False(LogShown());
             EventLog.Message("Błąd testowy", MessageType.Error, new IOException("brak pliku"));
-            Assert.True(log.Visible);
+            Assert.True(LogShown());
 
             AlderixApp.Close();
             string text = File.ReadAllText(Path.Combine(AlderixApp.DataDirectory, "alderix.log"));

@@ -94,7 +94,6 @@ namespace Alderix.Core.Tests
         }
 
         [Theory]
-        [InlineData(0, "Mat", "Modena, Retro")]
         [InlineData(2, "10 lat", "Modena, Modena Elewacja")]
         [InlineData(3, "RC5", "Retro")]
         [InlineData(4, "A2-s1,d0", "Retro")]

@@ -38,8 +38,8 @@ namespace Alderix.Core
 
         public Color GetColor()
         {
-            // X prints the same bits without padding, so "#00FF0000" returns as "#FF0000".
-            return new Color { ColorId = ColorID, ARGBColor = $"#{ARGBColor:X}", Name = ColorName };
+            // X8 pads to all eight digits, so "#00FF0000" returns unchanged.
+            return new Color { ColorId = ColorID, ARGBColor = $"#{ARGBColor:X8}", Name = ColorName };
         }
     }
 }

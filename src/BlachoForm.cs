@@ -217,6 +217,7 @@ namespace Alderix.Core
 
                     gr.FillPolygon(b, points);
                 }
+                gr.Dispose();
                 // Keyed by ColorName, which is how the views find a colour's swatch.
                 colorCache.Images.Add(color.ColorName, im);
             }
@@ -308,6 +309,7 @@ namespace Alderix.Core
                 AlderixApp.SerializeDatabase();
                 ReloadDatabase();
             }
+            f2.Dispose();
         }
 
         private void BlachoForm_Shown(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace Alderix.Core
         #region private fields        
         private Color normal = Color.Black;
         private Color clicked = Color.FromArgb(255, 8, 78, 148);
-        private Pen p = new Pen(Color.White, 2.0f);
+        private Pen edgePen = new Pen(Color.White, 2.0f);
 
         /// <summary>
         /// The highlighted tab button, or null before the first ButtonClick.
@@ -167,20 +167,20 @@ namespace Alderix.Core
 
             const int imageSize = 48;
 
-            const float param_a = 1.0865384f;
-            const float param_b = 0.26548672f;
-            const double fi = 2 * Math.PI / 360;
+            const float lengthToHeight = 1.0865384f;
+            const float triangleToLength = 0.26548672f;
+            const double radiansPerDegree = 2 * Math.PI / 360;
             const float height = 34;
 
             // Works out the swatch shape: an ellipse 34 wide with a triangle above it. length is
-            // about 36.94 and triangleheight about 9.81, so with f = 24 the ellipse top is about
+            // about 36.94 and triangleheight about 9.81, so with center = 24 the ellipse top is about
             // 24 - 13.57 = 10.43.
-            float length = param_a * height;
-            float triangleheight = length * param_b;
-            float f = imageSize / 2;
-            float top = f - (length - triangleheight) / 2;
+            float length = lengthToHeight * height;
+            float triangleheight = length * triangleToLength;
+            float center = imageSize / 2;
+            float top = center - (length - triangleheight) / 2;
 
-            double angle = 45 * fi;
+            double angle = 45 * radiansPerDegree;
             // At 45 degrees, x1 is about 12.02 and y1 is about 13.06, so top2 is about 10.43 +
             // 18.47 - 13.06 = 15.84. The triangle base therefore spans x 11.98 to 36.02 on a line
             // inside the ellipse, and its apex sits near y 0.62.
@@ -210,9 +210,9 @@ namespace Alderix.Core
 
                     PointF[] points = 
                     {
-                        new PointF(f, top - triangleheight),
-                        new PointF(f - (float)x1, top2),
-                        new PointF(f + (float)x1, top2)
+                        new PointF(center, top - triangleheight),
+                        new PointF(center - (float)x1, top2),
+                        new PointF(center + (float)x1, top2)
                     };
 
                     gr.FillPolygon(b, points);
@@ -243,8 +243,8 @@ namespace Alderix.Core
         {            
             Graphics g = e.Graphics;
             // Draws 2-pixel white lines on the left and right edges of the button.
-            g.DrawLine(p, 0, 0, 0, b.Height);
-            g.DrawLine(p, b.Width, 0, b.Width, b.Height);
+            g.DrawLine(edgePen, 0, 0, 0, b.Height);
+            g.DrawLine(edgePen, b.Width, 0, b.Width, b.Height);
         }
 
         private void TabButtonClick(object sender, IItemsView view)
@@ -301,15 +301,15 @@ namespace Alderix.Core
         
         private void linkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            DownloaderForm f2 = new DownloaderForm() { Database = db };
-            if (f2.ShowDialog() == DialogResult.OK)
+            DownloaderForm downloaderForm = new DownloaderForm() { Database = db };
+            if (downloaderForm.ShowDialog() == DialogResult.OK)
             {
                 // Saves the downloaded data to disk first, then redraws every view and swatch from
                 // it.
                 AlderixApp.SerializeDatabase();
                 ReloadDatabase();
             }
-            f2.Dispose();
+            downloaderForm.Dispose();
         }
 
         private void BlachoForm_Shown(object sender, EventArgs e)

@@ -17,7 +17,7 @@ namespace Alderix.Core
     public class AlderixApp
     {
         public static string AppVersion = "1.0.0";
-        public static readonly string DataDirectory = Path.Combine((Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)), "Alderix");
+        public static readonly string DataDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Alderix");
         public static readonly string FilesDirectory = Path.Combine(DataDirectory, "Data");
         public static readonly string DataFile = "alderix.data";
         private static readonly string eventlogfile = "alderix.log";

@@ -32,8 +32,7 @@ namespace Alderix.Core
             ColorName = color.Name;
             // Turns "#FF336699" into "0xFF336699", which base-16 Convert.ToInt32 accepts; values
             // above 0x7FFFFFFF come out negative as two's complement.
-            string str = color.ARGBColor.Replace("#", "0x");
-            ARGBColor = Convert.ToInt32(str, 16);
+            ARGBColor = Convert.ToInt32(color.ARGBColor.Replace("#", "0x"), 16);
         }
 
         public Color GetColor()

@@ -124,8 +124,7 @@ namespace Alderix.Core
                 object val = formdata[key];
                 if (val is T)
                 {
-                    T value = (T)val;
-                    return value;
+                    return (T)val;
                 }
                 else
                 {
